@@ -5,6 +5,8 @@ namespace NBitcoin.Crypto
 {
     public sealed partial class KJV
     {
+        private static readonly System.Lazy<KJV> SingletonInstance = new System.Lazy<KJV>(() => new KJV());
+
         public static KJV Instance => SingletonInstance.Value;
 
         /// <summary>
