@@ -17,10 +17,10 @@ namespace System.Net
 	        return Task.Factory.FromAsync(begin, end, null);
 	    }
 
-        public static Task<System.IO.Stream> GetRequestStreamAsync(this WebRequest request)
+        public static Task<Stream> GetRequestStreamAsync(this WebRequest request)
         {
             Func<AsyncCallback, object, IAsyncResult> begin = request.BeginGetRequestStream;
-            Func<IAsyncResult, System.IO.Stream> end = request.EndGetRequestStream;
+            Func<IAsyncResult, Stream> end = request.EndGetRequestStream;
             return Task.Factory.FromAsync(begin, end, null);
         }
     }
